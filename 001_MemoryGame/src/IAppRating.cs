@@ -1,0 +1,9 @@
+using System;
+
+namespace MemoryGame
+{
+    public interface IAppRating
+    {
+        bool RateApp(String message);
+    }
+}
