@@ -1,11 +1,13 @@
 /*
  * Stand-in for the MarcTron.Plugin ad service (rewarded and interstitial ads), which cannot be had
- * here. A requested ad counts as loaded at once; showing a rewarded one raises its events in the
- * order a watched ad does, the reward among them. Only the members the game calls.
+ * here. A requested ad counts as loaded at once; showing a rewarded one covers the app's activity
+ * and raises its events in the order a watched ad does, the reward among them. Only the members
+ * the game calls.
  */
 using System;
 using MarcTron.Plugin.CustomEventArgs;
 using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
 
 namespace MarcTron.Plugin
 {
@@ -47,11 +49,14 @@ namespace MarcTron.Plugin
             if (!_rewardedVideoLoaded)
                 return;
             _rewardedVideoLoaded = false;
+            var activity = FormsAppCompatActivity.Current;
+            activity?.OnPause();
             OnRewardedVideoAdOpened?.Invoke(this, EventArgs.Empty);
             OnRewardedVideoStarted?.Invoke(this, EventArgs.Empty);
             OnRewardedVideoAdCompleted?.Invoke(this, EventArgs.Empty);
             OnRewarded?.Invoke(this, new MTEventArgs());
             OnRewardedVideoAdClosed?.Invoke(this, EventArgs.Empty);
+            activity?.OnResume();
         }
 
         public void LoadInterstitial(string adUnit)

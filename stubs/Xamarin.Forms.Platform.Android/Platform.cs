@@ -3,7 +3,8 @@
  * services Xamarin.Forms runs on (runtime platform Android, main-thread calls run inline, animations
  * that finish at once, OpenUri printing the address it would open), the system resources, and what
  * the renderer does for pages: Appearing and Disappearing as the main page and the pages of a
- * navigation page show and hide. Headless, showing a page prints what it displays.
+ * navigation page show and hide, and as the activity pauses and resumes under another one.
+ * Headless, showing a page prints what it displays.
  */
 using System;
 using System.IO;
@@ -36,8 +37,12 @@ namespace Xamarin.Forms.Platform.Android
     {
         Application _application;
 
+        //The activity on screen, which a full-screen ad covers
+        public static FormsAppCompatActivity Current { get; private set; }
+
         protected void LoadApplication(Application application)
         {
+            Current = this;
             _application = application;
             //Popups are parented to the application beside its main page
             application.PageAppearing += (sender, page) =>
@@ -57,6 +62,17 @@ namespace Xamarin.Forms.Platform.Android
             };
             application.SendStart();
             Show(application.MainPage);
+        }
+
+        //Another activity covers this one: the page on screen disappears until it resumes
+        public void OnPause()
+        {
+            _application.MainPage.SendDisappearing();
+        }
+
+        public void OnResume()
+        {
+            Appear(_application.MainPage);
         }
 
         static void Show(Page page)
