@@ -116,6 +116,7 @@ namespace MemoryGame
                     if (btnImg.AutomationId == sBtn)
                     {
                         btnImg.Source = ShuffledPuzzleImages[sBtn];
+                        btnImg.IsEnabled = false;
                         AllImageButtons.Remove(btnImg);
                         break;
                     }
