@@ -146,9 +146,9 @@ namespace MemoryGame.Tests
             Assert.False(buttons[pairs[0][0]].IsEnabled);
 
             PlayPair(new[] { pairs[1][0], pairs[2][0] });
-            WaitUntil(() => buttons[pairs[2][0]].Picture() == "flipper_question_black.png");
+            WaitUntil(() => buttons[pairs[1][0]].IsEnabled && buttons[pairs[2][0]].IsEnabled);
             Assert.Equal("flipper_question_black.png", buttons[pairs[1][0]].Picture());
-            Assert.True(buttons[pairs[1][0]].IsEnabled);
+            Assert.Equal("flipper_question_black.png", buttons[pairs[2][0]].Picture());
             Assert.Equal(101, SavedCoins);
         }
 

@@ -44,14 +44,21 @@ namespace MemoryGame.Tests
 
     public class NumberGameTests
     {
-        [Fact]
-        public void PlayerMatchesPairsMakingTenUntilAllThirtyAreMatched()
+        //A new game whose tiles are all turned once, two by two: their values
+        static int[] RevealAll(MainViewModel game)
         {
-            var game = new MainViewModel();
             game.GenerateNumbers();
             var values = new int[30];
             for (int id = 0; id < 30; id++)
                 values[id] = int.Parse(game.MatchNumbers(id).Number);
+            return values;
+        }
+
+        [Fact]
+        public void PlayerMatchesPairsMakingTenUntilAllThirtyAreMatched()
+        {
+            var game = new MainViewModel();
+            var values = RevealAll(game);
 
             var open = Enumerable.Range(0, 30).Where(id => !game.totalTenIds.Contains(id)).ToList();
             var miss = open.Skip(1).First(id => values[id] + values[open[0]] != 10);
@@ -79,10 +86,7 @@ namespace MemoryGame.Tests
         public void ComputerUsesWhatItRemembers()
         {
             var game = new MainViewModel();
-            game.GenerateNumbers();
-            var values = new int[30];
-            for (int id = 0; id < 30; id++)
-                values[id] = int.Parse(game.MatchNumbers(id).Number);
+            var values = RevealAll(game);
 
             //the second pick takes a remembered complement of the first
             var first = game.SelectRandomButtonId();
