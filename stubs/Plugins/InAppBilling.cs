@@ -43,15 +43,13 @@ namespace Plugin.InAppBilling.Abstractions
 
     public enum ItemType
     {
-        InAppPurchase,
-        Subscription
+        InAppPurchase
     }
 
     public enum PurchaseState
     {
         Purchased,
-        Canceled,
-        PaymentPending
+        Canceled
     }
 
     public class InAppBillingPurchase
