@@ -68,6 +68,9 @@ namespace MemoryGame.Tests
 
         public static PopupPage Popup => PopupNavigation.Instance.PopupStack.LastOrDefault();
 
+        //The picture of the top popup's message
+        public static string PopupMessage => ((FileImageSource)Popup.Named<Image>("ImgMessage").Source).File;
+
         public static T Named<T>(this Element page, string name) where T : Element => page.FindByName<T>(name);
 
         public static string Text(this Element page, string label) => page.Named<Label>(label).Text;

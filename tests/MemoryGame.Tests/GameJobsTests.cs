@@ -66,7 +66,7 @@ namespace MemoryGame.Tests
 
             //1000 coins unlock Fish
             OpenCategory(3);
-            Assert.Equal("popup_message_no_coins.png", ((FileImageSource)Popup.Named<Image>("ImgMessage").Source).File);
+            Assert.Equal("popup_message_no_coins.png", PopupMessage);
             Popup.Tap("ImgBtn1");
             Assert.IsType<CoinStore>(Current);
             Assert.False(Db().Find<CategoryModel>(3).Unlocked);
@@ -160,7 +160,7 @@ namespace MemoryGame.Tests
             PlayLevel(1, 1);
 
             Assert.Equal(2, Db().Find<CategoryModel>(1).MaxUnlockedLevel);
-            Assert.Equal("popup_message_level_completed.png", ((FileImageSource)Popup.Named<Image>("ImgMessage").Source).File);
+            Assert.Equal("popup_message_level_completed.png", PopupMessage);
             Popup.Tap("ImgBtn2");
             Assert.Equal("Level 1", Current.Text("lblLevel"));
             Assert.Equal(4, PuzzleButtons.Count);
@@ -176,7 +176,7 @@ namespace MemoryGame.Tests
             Popup.Tap("ImgBtn1");
             Assert.Equal("Level 3", Current.Text("lblLevel"));
             Assert.Equal(3, Db().Find<CategoryModel>(1).MaxUnlockedLevel);
-            Assert.Equal("popup_message_get_more_coins.png", ((FileImageSource)Popup.Named<Image>("ImgMessage").Source).File);
+            Assert.Equal("popup_message_get_more_coins.png", PopupMessage);
             var coins = SavedCoins;
             Popup.Tap("ImgBtn1");
             Assert.Equal(coins + 10, SavedCoins);
@@ -207,7 +207,7 @@ namespace MemoryGame.Tests
             Current.Tap("ImgBtnBack");
 
             Current.Tap("LevelBtnN2");
-            Assert.Equal("popup_message_level_paused.png", ((FileImageSource)Popup.Named<Image>("ImgMessage").Source).File);
+            Assert.Equal("popup_message_level_paused.png", PopupMessage);
             Popup.Tap("ImgBtn1");
             var buttons = PuzzleButtons;
             Assert.All(solved, id => Assert.Equal(arrangement[id], buttons[id].Picture()));
@@ -216,7 +216,7 @@ namespace MemoryGame.Tests
             Assert.Equal(arrangement, Arrangement(1, 2));
 
             //the rest of the restored level plays on
-            foreach (var pair in Pairs(1, 2).Where(p => p != solved && !p.SequenceEqual(solved)))
+            foreach (var pair in Pairs(1, 2).Where(p => !p.SequenceEqual(solved)))
                 PlayPair(pair);
             Assert.Equal(3, Db().Find<CategoryModel>(1).MaxUnlockedLevel);
 
@@ -266,7 +266,7 @@ namespace MemoryGame.Tests
             Connection.IsConnected = false;
             Current.TapPicture("icon_free_10_coins.png");
 
-            Assert.Equal("popup_message_no_internet.png", ((FileImageSource)Popup.Named<Image>("ImgMessage").Source).File);
+            Assert.Equal("popup_message_no_internet.png", PopupMessage);
             Popup.Tap("ImgBtn1");
             Assert.Null(Popup);
             Assert.Equal(100, SavedCoins);

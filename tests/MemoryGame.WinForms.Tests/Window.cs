@@ -46,12 +46,9 @@ namespace MemoryGame.WinForms.Tests
 
         public static int FaceOf(Button card) => (int)card.Tag;
 
-        //Two cards with the same picture, and two with different ones
+        //Two cards with the same picture
         public static Button[] Pair(this MainForm form) =>
             form.Cards().GroupBy(FaceOf).First().ToArray();
-
-        public static Button[] Mismatch(this MainForm form) =>
-            form.Cards().GroupBy(FaceOf).Take(2).Select(g => g.First()).ToArray();
 
         public static void Turn(params Button[] cards)
         {
