@@ -94,7 +94,7 @@ namespace MemoryGame
                 Constants.CallSoundFx(SoundFx.ButtonClick);
             }
 
-            await PopupNavigation.Instance.PopAllAsync();
+            await PopupNavigation.Instance.PopAsync();
             CallbackEvent?.Invoke(true, "");
         }
 
@@ -105,7 +105,7 @@ namespace MemoryGame
                 Constants.CallSoundFx(SoundFx.ButtonClick);
             }
 
-            await PopupNavigation.Instance.PopAllAsync();
+            await PopupNavigation.Instance.PopAsync();
             CallbackEvent?.Invoke(false, "");
         }
     }

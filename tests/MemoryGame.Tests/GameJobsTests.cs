@@ -230,6 +230,31 @@ namespace MemoryGame.Tests
         }
 
         [Fact]
+        public void NextLevelThatIsHalfDoneAsksToContinueAfterTheAdOffer()
+        {
+            Start();
+            SetMaxLevel(1, 4);
+            OpenLevel(1, 4);
+            var arrangement = Arrangement(1, 4);
+            var solved = Pairs(1, 4)[0];
+            PlayPair(solved);
+            Current.Tap("ImgBtnBack");
+
+            Current.Tap("LevelBtnN3");
+            PlayLevel(1, 3);
+            Popup.Tap("ImgBtn1");
+            Assert.Equal("popup_message_get_more_coins.png", PopupMessage);
+            Popup.Tap("ImgBtn2");
+            Assert.Equal("popup_message_level_paused.png", PopupMessage);
+            Popup.Tap("ImgBtn1");
+            Assert.Null(Popup);
+            var buttons = PuzzleButtons;
+            Assert.Equal("Level 4", Current.Text("lblLevel"));
+            Assert.All(solved, id => Assert.Equal(arrangement[id], buttons[id].Picture()));
+            Assert.All(solved, id => Assert.False(buttons[id].IsEnabled));
+        }
+
+        [Fact]
         public void RewardedAdAddsCoinsOnEveryPage()
         {
             Start();
