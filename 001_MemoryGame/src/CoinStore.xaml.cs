@@ -9,6 +9,7 @@ using SQLite;
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -103,6 +104,7 @@ namespace MemoryGame
                             break;
                         }
 
+                        SetEvents();
                         _AdLoadTryCount = 0;
                         while (true)
                         {
@@ -119,6 +121,7 @@ namespace MemoryGame
                             {
                                 break;
                             }
+                            await Task.Delay(1000);
                         }
 
                         #endregion
@@ -237,6 +240,7 @@ namespace MemoryGame
                         conn.Update(categoryModel);
                     }
                 }
+                conn.Close();
             }
             catch (Exception e)
             {
@@ -344,6 +348,7 @@ namespace MemoryGame
             CrossMTAdmob.Current.OnRewardedVideoAdLeftApplication -= Current_OnRewardedVideoAdLeftApplication;
             CrossMTAdmob.Current.OnRewardedVideoAdLoaded -= Current_OnRewardedVideoAdLoaded;
             CrossMTAdmob.Current.OnRewardedVideoAdOpened -= Current_OnRewardedVideoAdOpened;
+            CrossMTAdmob.Current.OnRewardedVideoAdCompleted -= Current_OnRewardedVideoAdCompleted;
 
             CrossMTAdmob.Current.OnInterstitialLoaded -= Current_OnInterstitialLoaded;
             CrossMTAdmob.Current.OnInterstitialOpened -= Current_OnInterstitialOpened;
@@ -383,11 +388,13 @@ namespace MemoryGame
         private void Current_OnRewardedVideoAdFailedToLoad(object sender, MTEventArgs e)
         {
             DisableEvents();
+            Constants.AdInstanceCounter = 0;
         }
 
         private void Current_OnRewardedVideoAdClosed(object sender, EventArgs e)
         {
             DisableEvents();
+            Constants.AdInstanceCounter = 0;
             CrossMTAdmob.Current.LoadRewardedVideo(Constants.RewardedAdId);
         }
 
@@ -399,6 +406,7 @@ namespace MemoryGame
             var user = conn.Table<MasterModel>().FirstOrDefault(a => a.MasterID.Equals(1));
             user.Coins = Constants.EarnedCoins;
             conn.Update(user);
+            conn.Close();
 
             lblCoins.Text = Constants.EarnedCoins.ToString();
 

@@ -55,6 +55,7 @@ namespace MemoryGame
 
             var x = db.Table<CategoryModel>().FirstOrDefault(f => f.CategoryID == Constants.SelectedCategory);
             Constants.UnlockedMaxLevel = x.MaxUnlockedLevel;
+            db.Close();
 
             ImgBtnSoundFxSettings.Source = Constants.SoundFxEnabled ? "icon_music_on.png" : "icon_music_off.png";
 
@@ -165,6 +166,7 @@ namespace MemoryGame
             }
 
             db.Update(x);
+            db.Close();
         }
 
         private void Ratings_Clicked(object sender, EventArgs e)
@@ -230,6 +232,7 @@ namespace MemoryGame
             }
             else
             {
+                SetEvents();
                 _AdLoadTryCount = 0;
 
                 #region Retry loading the rewarded ad and show it once it is loaded
@@ -243,6 +246,7 @@ namespace MemoryGame
                         CrossMTAdmob.Current.ShowRewardedVideo();
                         break;
                     }
+                    await Task.Delay(1000);
                 } while (_AdLoadTryCount < 5);
                 #endregion
             }
@@ -300,6 +304,7 @@ namespace MemoryGame
             CrossMTAdmob.Current.OnRewardedVideoAdLeftApplication -= Current_OnRewardedVideoAdLeftApplication;
             CrossMTAdmob.Current.OnRewardedVideoAdLoaded -= Current_OnRewardedVideoAdLoaded;
             CrossMTAdmob.Current.OnRewardedVideoAdOpened -= Current_OnRewardedVideoAdOpened;
+            CrossMTAdmob.Current.OnRewardedVideoAdCompleted -= Current_OnRewardedVideoAdCompleted;
             CrossMTAdmob.Current.OnInterstitialLoaded -= Current_OnInterstitialLoaded;
             CrossMTAdmob.Current.OnInterstitialOpened -= Current_OnInterstitialOpened;
             CrossMTAdmob.Current.OnInterstitialClosed -= Current_OnInterstitialClosed;
@@ -332,11 +337,13 @@ namespace MemoryGame
         void Current_OnRewardedVideoAdFailedToLoad(object sender, MTEventArgs e)
         {
             DisableEvents();
+            Constants.AdInstanceCounter = 0;
         }
 
         void Current_OnRewardedVideoAdClosed(object sender, EventArgs e)
         {
             DisableEvents();
+            Constants.AdInstanceCounter = 0;
             CrossMTAdmob.Current.LoadRewardedVideo(Constants.RewardedAdId);
         }
 
@@ -351,6 +358,7 @@ namespace MemoryGame
             x.Coins = Constants.EarnedCoins;
 
             db.Update(x);
+            db.Close();
 
             lblCoins.Text = Constants.EarnedCoins.ToString();
             Constants.AdInstanceCounter = 0;

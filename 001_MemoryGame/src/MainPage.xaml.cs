@@ -6,6 +6,7 @@ using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using System;
 using System.Linq;
+using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using MarcTron.Plugin;
@@ -60,6 +61,7 @@ namespace MemoryGame
                 {
                     Constants.CallSoundFx(SoundFx.ButtonClick);
                 }
+                db.Close();
                 await Navigation.PushAsync(new Levels(), false);
             }
             else if (Constants.EarnedCoins >= Constants.CategoryUnlockRequiredCoin[Constants.SelectedCategory])
@@ -85,6 +87,7 @@ namespace MemoryGame
                         lblCoins.Text = Constants.EarnedCoins.ToString();
                         BindCategoryButtonImages();
                     }
+                    db.Close();
                 };
                 await PopupNavigation.Instance.PushAsync(popup, true);
             }
@@ -94,6 +97,7 @@ namespace MemoryGame
                 {
                     Constants.CallSoundFx(SoundFx.ButtonClick);
                 }
+                db.Close();
                 PopupView popup = new PopupView(PopupCall.NoCoins);
                 popup.CallbackEvent += (result, args) =>
                 {
@@ -116,12 +120,14 @@ namespace MemoryGame
             SQLiteConnection db = new SQLiteConnection(dbPath, true);
             Constants.SoundFxEnabled = db.Table<MasterModel>().FirstOrDefault(s => s.MasterID == 1).SoundFx;
             Constants.EarnedCoins = db.Table<MasterModel>().FirstOrDefault(s => s.MasterID == 1).Coins;
+            db.Close();
             lblCoins.Text = Constants.EarnedCoins.ToString();
         }
         private void BindCategoryButtonImages()
         {
             SQLiteConnection db = new SQLiteConnection(dbPath, true);
             var unlocked = db.Table<CategoryModel>().Where(w => w.Unlocked).Select(s => s.CategoryID).ToList();
+            db.Close();
             imgBtn1.Source = "button_play_flowers.png";
             imgBtn2.Source = unlocked.Contains(2) ? "button_play_animals.png" : "button_buy_animals.png";
             imgBtn3.Source = unlocked.Contains(3) ? "button_play_fish.png" : "button_buy_fish.png";
@@ -198,6 +204,7 @@ namespace MemoryGame
                 }
                 db.CreateTable<PurchaseModel>();
             }
+            db.Close();
         }
 
         private bool IsTableExists(string table)
@@ -206,6 +213,7 @@ namespace MemoryGame
             try
             {
                 var TR = db.GetTableInfo(table);
+                db.Close();
                 if (TR.Count > 0)
                 {
                     return true;
@@ -244,6 +252,7 @@ namespace MemoryGame
             }
             else
             {
+                SetEvents();
                 _AdLoadTryCount = 0;
                 while (_AdLoadTryCount < 5)
                 {
@@ -254,6 +263,7 @@ namespace MemoryGame
                         CrossMTAdmob.Current.ShowRewardedVideo();
                         break;
                     }
+                    await Task.Delay(1000);
                 }
             }
         }
@@ -302,6 +312,7 @@ namespace MemoryGame
             CrossMTAdmob.Current.OnRewardedVideoAdLeftApplication -= Current_OnRewardedVideoAdLeftApplication;
             CrossMTAdmob.Current.OnRewardedVideoAdLoaded -= Current_OnRewardedVideoAdLoaded;
             CrossMTAdmob.Current.OnRewardedVideoAdOpened -= Current_OnRewardedVideoAdOpened;
+            CrossMTAdmob.Current.OnRewardedVideoAdCompleted -= Current_OnRewardedVideoAdCompleted;
             CrossMTAdmob.Current.OnInterstitialLoaded -= Current_OnInterstitialLoaded;
             CrossMTAdmob.Current.OnInterstitialOpened -= Current_OnInterstitialOpened;
             CrossMTAdmob.Current.OnInterstitialClosed -= Current_OnInterstitialClosed;
@@ -333,12 +344,14 @@ namespace MemoryGame
         private void Current_OnRewardedVideoAdFailedToLoad(object sender, MTEventArgs e)
         {
             DisableEvents();
+            Constants.AdInstanceCounter = 0;
         }
 
        
         private void Current_OnRewardedVideoAdClosed(object sender, EventArgs e)
         {
             DisableEvents();
+            Constants.AdInstanceCounter = 0;
             CrossMTAdmob.Current.LoadRewardedVideo(Constants.RewardedAdId);
         }
 
@@ -350,6 +363,7 @@ namespace MemoryGame
             var masterRow = db.Table<MasterModel>().FirstOrDefault(a => a.MasterID.Equals(1));
             masterRow.Coins = Constants.EarnedCoins;
             db.Update(masterRow);
+            db.Close();
             lblCoins.Text = Constants.EarnedCoins.ToString();
             Constants.AdInstanceCounter = 0;
 

@@ -56,6 +56,7 @@ namespace MemoryGame
             var heightDeviceIndependent = Height;
 
             SQLiteConnection connPaths = new SQLiteConnection(dbPath, true);
+            connPaths.Close();
 
             ImgBtnSoundFxSettings.Source = Constants.SoundFxEnabled ? "icon_music_on.png" : "icon_music_off.png";
             lblCoins.Text = Constants.EarnedCoins.ToString();
@@ -101,6 +102,7 @@ namespace MemoryGame
 
             string images = connSq1Image.Table<CategoryLevelModel>().FirstOrDefault(s => s.CategoryID.Equals(Constants.SelectedCategory) && s.CategoryLevelID.Equals(Constants.SelectedLevel)).PuzzleArrangement;
             string solvedBtn = connSq1Image.Table<CategoryLevelModel>().FirstOrDefault(s => s.CategoryID.Equals(Constants.SelectedCategory) && s.CategoryLevelID.Equals(Constants.SelectedLevel)).PuzzleSolvedPosition;
+            connSq1Image.Close();
 
             List<string> allImages = images.Split(',').ToList<string>();
             List<string> solvedBtnString = solvedBtn.Split(',').ToList<string>();
@@ -137,14 +139,15 @@ namespace MemoryGame
 
             ShuffledPuzzleImages = new Dictionary<string, string>();
             List<string> buildShuffelImageNamse = new List<string>();
+            Random random = new Random();
             for (int e = 0; e < TempBtnListCount; e++)
             {
-                int randomPuzzleImageNumber = new Random().Next(PuzzleImageNameInNumberConatiner.Count);
+                int randomPuzzleImageNumber = random.Next(PuzzleImageNameInNumberConatiner.Count);
                 for (int t = 0; t < 2; t++)
                 {
                     if (t == 0)
                     {
-                        int randomBtn = new Random().Next(TempBtnList.Count);
+                        int randomBtn = random.Next(TempBtnList.Count);
 
                         ShuffledPuzzleImages.Add(TempBtnList[randomBtn].AutomationId, "category_" + DatabaseDefaults.Category[Constants.SelectedCategory].Replace(' ', '_').ToLower() + "_" + PuzzleImageNameInNumberConatiner[randomPuzzleImageNumber].ToString() + ".png");
                         PuzzleArrangementImages += TempBtnList[randomBtn].AutomationId + "|" + "category_" + DatabaseDefaults.Category[Constants.SelectedCategory].Replace(' ', '_').ToLower() + "_" + PuzzleImageNameInNumberConatiner[randomPuzzleImageNumber].ToString() + ".png" + ",";
@@ -159,7 +162,7 @@ namespace MemoryGame
 
             foreach (string Image in buildShuffelImageNamse)
             {
-                int randomBtn = new Random().Next(TempBtnList.Count);
+                int randomBtn = random.Next(TempBtnList.Count);
 
                 ShuffledPuzzleImages.Add(TempBtnList[randomBtn].AutomationId, Image);
                 PuzzleArrangementImages += TempBtnList[randomBtn].AutomationId + "|" + Image + ",";
@@ -202,6 +205,7 @@ namespace MemoryGame
             }
 
             connSql.Update(selectedLevel);
+            connSql.Close();
         }
 
         private void LoadBackgroundAndButton()
@@ -517,6 +521,7 @@ namespace MemoryGame
                 ContinuePausedGameConfirmaiton();
             else
                 LoadPuzzleImages();
+            connSq1.Close();
             #endregion
         }
 
@@ -591,6 +596,7 @@ namespace MemoryGame
 
                         ShowPopup();
                     }
+                    connSql.Close();
                 }
                 else
                 {
@@ -710,6 +716,7 @@ namespace MemoryGame
                 ImgBtnSoundFxSettings.MinimumHeightRequest = originalHeight;
             }
             connSql.Update(connMasterID);
+            connSql.Close();
         }
 
         private void Ratings_Clicked(object sender, EventArgs e)
@@ -773,6 +780,7 @@ namespace MemoryGame
             }
             else
             {
+                SetEvents();
                 _AdLoadTryCount = 0;
                 do
                 {
@@ -785,6 +793,7 @@ namespace MemoryGame
                         CrossMTAdmob.Current.ShowRewardedVideo();
                         break;
                     }
+                    await Task.Delay(1000);
                 } while (_AdLoadTryCount < 5);
             }
         }
@@ -848,6 +857,7 @@ namespace MemoryGame
             CrossMTAdmob.Current.OnRewardedVideoAdLeftApplication -= Current_OnRewardedVideoAdLeftApplication;
             CrossMTAdmob.Current.OnRewardedVideoAdLoaded -= Current_OnRewardedVideoAdLoaded;
             CrossMTAdmob.Current.OnRewardedVideoAdOpened -= Current_OnRewardedVideoAdOpened;
+            CrossMTAdmob.Current.OnRewardedVideoAdCompleted -= Current_OnRewardedVideoAdCompleted;
 
             CrossMTAdmob.Current.OnInterstitialLoaded -= Current_OnInterstitialLoaded;
             CrossMTAdmob.Current.OnInterstitialOpened -= Current_OnInterstitialOpened;
@@ -887,11 +897,13 @@ namespace MemoryGame
         private void Current_OnRewardedVideoAdFailedToLoad(object sender, MTEventArgs e)
         {
             DisableEvents();
+            Constants.AdInstanceCounter = 0;
         }
 
         private void Current_OnRewardedVideoAdClosed(object sender, EventArgs e)
         {
             DisableEvents();
+            Constants.AdInstanceCounter = 0;
 
             CrossMTAdmob.Current.LoadRewardedVideo(Constants.RewardedAdId);
         }
@@ -904,6 +916,7 @@ namespace MemoryGame
             var connUpdate = connSql.Table<MasterModel>().FirstOrDefault(a => a.MasterID.Equals(1));
             connUpdate.Coins = Constants.EarnedCoins;
             connSql.Update(connUpdate);
+            connSql.Close();
 
             lblCoins.Text = Constants.EarnedCoins.ToString();
 

@@ -33,6 +33,8 @@ namespace MemoryGame
         //Rewarded Ad
         public bool ShowRewardedAd()
         {
+            _isRewarded = false;
+
             //load rewarded ad
             CrossMTAdmob.Current.LoadRewardedVideo("ca-app-pub-3940256099942544/5224354917", null);//load ads
 
@@ -107,6 +109,7 @@ namespace MemoryGame
             CrossMTAdmob.Current.OnRewardedVideoAdLeftApplication -= Current_OnRewardedVideoAdLeftApplication;
             CrossMTAdmob.Current.OnRewardedVideoAdLoaded -= Current_OnRewardedVideoAdLoaded;
             CrossMTAdmob.Current.OnRewardedVideoAdOpened -= Current_OnRewardedVideoAdOpened;
+            CrossMTAdmob.Current.OnRewardedVideoAdCompleted -= Current_OnRewardedVideoAdCompleted;
             CrossMTAdmob.Current.OnInterstitialLoaded -= Current_OnInterstitialLoaded;
             CrossMTAdmob.Current.OnInterstitialOpened -= Current_OnInterstitialOpened;
             CrossMTAdmob.Current.OnInterstitialClosed -= Current_OnInterstitialClosed;
@@ -122,6 +125,7 @@ namespace MemoryGame
 
         private void Current_OnInterstitialLoaded(object sender, EventArgs e)
         {
+            CrossMTAdmob.Current.ShowInterstitial();
         }
         private void Current_OnRewardedVideoAdOpened(object sender, EventArgs e)
         {
@@ -153,6 +157,7 @@ namespace MemoryGame
             MemoryGame.Model.MasterModel mm = conn.Table<MasterModel>().FirstOrDefault(a => a.MasterID.Equals(1));
             mm.Coins = Constants.EarnedCoins;
             conn.Update(mm);
+            conn.Close();
         }
 
         private void Current_OnRewardedVideoStarted(object sender, EventArgs e)

@@ -1,11 +1,12 @@
 /*
  * Stand-in for the MarcTron.Plugin ad service (rewarded and interstitial ads), which cannot be had
- * here. A requested ad counts as loaded at once; showing a rewarded one covers the app's activity
- * and raises its events in the order a watched ad does, the reward among them. Only the members
- * the game calls.
+ * here. A requested ad counts as loaded at once, or fails to load while this machine has no network;
+ * showing a rewarded one covers the app's activity and raises its events in the order a watched ad
+ * does, the reward among them. Only the members the game calls.
  */
 using System;
 using MarcTron.Plugin.CustomEventArgs;
+using Plugin.Connectivity;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
@@ -35,6 +36,11 @@ namespace MarcTron.Plugin
 
         public void LoadRewardedVideo(string adUnit, object options = null)
         {
+            if (!CrossConnectivity.Current.IsConnected)
+            {
+                OnRewardedVideoAdFailedToLoad?.Invoke(this, new MTEventArgs());
+                return;
+            }
             _rewardedVideoLoaded = true;
             OnRewardedVideoAdLoaded?.Invoke(this, EventArgs.Empty);
         }

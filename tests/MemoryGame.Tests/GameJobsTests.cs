@@ -295,6 +295,12 @@ namespace MemoryGame.Tests
             Popup.Tap("ImgBtn1");
             Assert.Null(Popup);
             Assert.Equal(100, SavedCoins);
+
+            //the level page's ad fails to load offline; once online again, its ad still pays 10
+            OpenCategory(1);
+            Connection.IsConnected = true;
+            Current.TapPicture("icon_free_10_coins.png");
+            Assert.Equal(110, SavedCoins);
         }
     }
 }

@@ -195,6 +195,7 @@ namespace MemoryGame.Helper
                 MemoryGame.Model.MasterModel mm = conn.Table<MasterModel>().FirstOrDefault(a => a.MasterID.Equals(1));
                 mm.Coins = Constants.EarnedCoins;
                 conn.Update(mm);
+                conn.Close();
             }
         }
 
