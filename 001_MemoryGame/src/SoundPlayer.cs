@@ -1,6 +1,6 @@
 /*
  * Plays an embedded WAV resource by copying it into unmanaged memory and passing that block to the
- * Winmm PlaySound call.
+ * Winmm PlaySound call. The block stays until the next sound, which stops this one, has started.
  */
 using System;
 using System.IO;
@@ -15,6 +15,8 @@ namespace MemoryGame {
 
         private const int SND_ASYNC = 0x0001;
         private const int SND_MEMORY = 0x0004;
+
+        private static IntPtr playing = IntPtr.Zero;
 
         public SoundPlayer() {
         }
@@ -36,6 +38,9 @@ namespace MemoryGame {
             // SND_MEMORY makes the first argument a pointer to the sound data, and SND_ASYNC
             // returns before playback ends.
             PlaySound(bytes, IntPtr.Zero, dwFlags);
+            if (playing != IntPtr.Zero)
+                Marshal.FreeHGlobal(playing);
+            playing = bytes;
 
         }
     }

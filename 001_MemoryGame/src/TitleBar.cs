@@ -233,6 +233,10 @@ namespace MemoryGame
 			// With a 1-pixel pen, a 15 by 15 rectangle covers pixels 0 through 15, the outer edge
 			// of the 16 by 16 button.
 			g1.DrawRectangle(blackPen, 0, 0, 15, 15);
+			g1.Dispose();
+			blackPen.Dispose();
+			if (picBox.Image != null)
+				picBox.Image.Dispose();
 			picBox.Image = img1;
 
 		}
@@ -248,6 +252,10 @@ namespace MemoryGame
 			Graphics g2 = Graphics.FromImage(img2);
 			Pen whitePen = new Pen(Color.White, 1);
 			g2.DrawRectangle(whitePen, 0, 0, 15, 15);
+			g2.Dispose();
+			whitePen.Dispose();
+			if (picBox.Image != null)
+				picBox.Image.Dispose();
 			picBox.Image = img2;
 		}
 
@@ -259,6 +267,8 @@ namespace MemoryGame
 		{
 			// With Image cleared, only the untouched BackgroundImage shows, which removes any
 			// border.
+			if (picBox.Image != null)
+				picBox.Image.Dispose();
 			picBox.Image = null;
 		}
 
@@ -435,6 +445,7 @@ namespace MemoryGame
 			// The dialog is modal and owned by this control's form, which CenterParent centers it
 			// on.
 			aboutBox.ShowDialog(this);
+			aboutBox.Dispose();
 		}
 
 		// menuItemHelp_Click
