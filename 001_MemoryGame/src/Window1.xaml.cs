@@ -322,6 +322,7 @@ namespace MemoryGame
         private void button2_Click(object sender, RoutedEventArgs e)
         {
             cards.Children.Clear();
+            click = 0;
             Mouse.SetCursor(System.Windows.Input.Cursors.Wait);
             int size = (int)this.slider1.Value;
             int halfsize = (int)Math.Pow(slider1.Value, 2)/2;
@@ -353,7 +354,7 @@ namespace MemoryGame
             {
                 if (files.Count() < halfsize)
                 {
-                    MessageBox.Show("Not enough files in folder:" + Directory.GetFiles(dir_path).Count().ToString() + ", please select folder with:" + halfsize.ToString() + " photos");
+                    MessageBox.Show("Not enough files in folder:" + files.Count().ToString() + ", please select folder with:" + halfsize.ToString() + " photos");
                     return;
                 }
                 else
@@ -371,7 +372,7 @@ namespace MemoryGame
                     {
                         // Swaps each slot with a randomly chosen one to scatter the pairs over the
                         // grid.
-                        int rnd_int = rnd.Next(imgs.Count()-1);
+                        int rnd_int = rnd.Next(imgs.Count());
                         string temp = imgs[i];
                         imgs[i] = imgs[rnd_int];
                         imgs[rnd_int] = temp;
@@ -386,12 +387,13 @@ namespace MemoryGame
                             // Image i*size+j is placed at column i and row j, matching the cover
                             // tags that DrawFrames writes.
                             image.Source = (BitmapImage)new BitmapImage(new Uri(imgs[i * size + j]));
-                            image.Height = ((int)this.cards.Height / size) - 2;
-                            image.Width = ((int)this.cards.Width / size) - 2;
+                            image.Height = ((int)this.cards.Height / slider1.Value) - 2;
+                            image.Width = ((int)this.cards.Width / slider1.Value) - 2;
                             Canvas.SetTop(image, (image.Height + 2) * j);
                             Canvas.SetLeft(image, (image.Width + 2) * i);
                             image.Tag = imgs[i * size + j];
                             cards.Children.Add(image);
+                            progressBar1.Value = i * size + j;
                             // Short sleeps with Refresh let the window redraw during this blocking
                             // loop, about 40 ms per card.
                             for (int k = 0; k < 4; k++)
@@ -424,6 +426,7 @@ namespace MemoryGame
         {
             if (cards != null)
                 cards.Children.Clear();
+            click = 0;
             DrawFrames(false);
         }
 
