@@ -370,7 +370,7 @@ namespace MemoryGame.ViewModels
         /// </summary>
         public void Reset()
         {
-             PlayerOneName = "ProfessorZ";
+             PlayerOneName = "Professor Z";
              PlayerOneMarks = 0;
              PlayerTwoName = "You";
              PlayerTwoMarks = 0;
