@@ -264,21 +264,21 @@ namespace MemoryGame
             }
         }
 
-        private void ButtonEnable(bool freeze)
+        private void ButtonEnable(bool enable)
         {
-            imgBtn1.IsEnabled = freeze;
-            imgBtn2.IsEnabled = freeze;
-            imgBtn3.IsEnabled = freeze;
-            imgBtn4.IsEnabled = freeze;
-            imgBtn5.IsEnabled = freeze;
-            imgBtn6.IsEnabled = freeze;
-            imgBtn7.IsEnabled = freeze;
-            imgBtn8.IsEnabled = freeze;
-            imgBtn9.IsEnabled = freeze;
-            imgBtn10.IsEnabled = freeze;
-            imgBtn11.IsEnabled = freeze;
+            imgBtn1.IsEnabled = enable;
+            imgBtn2.IsEnabled = enable;
+            imgBtn3.IsEnabled = enable;
+            imgBtn4.IsEnabled = enable;
+            imgBtn5.IsEnabled = enable;
+            imgBtn6.IsEnabled = enable;
+            imgBtn7.IsEnabled = enable;
+            imgBtn8.IsEnabled = enable;
+            imgBtn9.IsEnabled = enable;
+            imgBtn10.IsEnabled = enable;
+            imgBtn11.IsEnabled = enable;
 
-            imgBtnBack.IsEnabled = freeze;
+            imgBtnBack.IsEnabled = enable;
         }
 
         #endregion

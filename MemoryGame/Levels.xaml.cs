@@ -53,8 +53,8 @@ namespace MemoryGame
 
             var db = new SQLiteConnection(dbPath, true);
 
-            var x = db.Table<CategoryModel>().FirstOrDefault(f => f.CategoryID == Constants.SelectedCategory);
-            Constants.UnlockedMaxLevel = x.MaxUnlockedLevel;
+            var category = db.Table<CategoryModel>().FirstOrDefault(f => f.CategoryID == Constants.SelectedCategory);
+            Constants.UnlockedMaxLevel = category.MaxUnlockedLevel;
             db.Close();
 
             ImgBtnSoundFxSettings.Source = Constants.SoundFxEnabled ? "icon_music_on.png" : "icon_music_off.png";
@@ -133,13 +133,13 @@ namespace MemoryGame
             var width = ImgBtnSoundFxSettings.Width;
 
             var db = new SQLiteConnection(dbPath, true);
-            MasterModel x = db.Table<MasterModel>().FirstOrDefault(a => a.MasterID.Equals(1));
+            MasterModel masterRow = db.Table<MasterModel>().FirstOrDefault(a => a.MasterID.Equals(1));
 
             if (Constants.SoundFxEnabled)
             {
                 Constants.SoundFxEnabled = false;
 
-                x.SoundFx = false;
+                masterRow.SoundFx = false;
 
                 ImgBtnSoundFxSettings.Source = "icon_music_off.png";
                 ImgBtnSoundFxSettings.WidthRequest = width;
@@ -156,7 +156,7 @@ namespace MemoryGame
                     Constants.CallSoundFx(SoundFx.ButtonClick);
                 }
 
-                x.SoundFx = Constants.SoundFxEnabled;
+                masterRow.SoundFx = Constants.SoundFxEnabled;
 
                 ImgBtnSoundFxSettings.Source = "icon_music_on.png";
                 ImgBtnSoundFxSettings.WidthRequest = width;
@@ -165,7 +165,7 @@ namespace MemoryGame
                 ImgBtnSoundFxSettings.MinimumHeightRequest = height;
             }
 
-            db.Update(x);
+            db.Update(masterRow);
             db.Close();
         }
 
@@ -354,10 +354,10 @@ namespace MemoryGame
 
             var db = new SQLiteConnection(dbPath, true);
 
-            MasterModel x = db.Table<MasterModel>().FirstOrDefault(a => a.MasterID.Equals(1));
-            x.Coins = Constants.EarnedCoins;
+            MasterModel masterRow = db.Table<MasterModel>().FirstOrDefault(a => a.MasterID.Equals(1));
+            masterRow.Coins = Constants.EarnedCoins;
 
-            db.Update(x);
+            db.Update(masterRow);
             db.Close();
 
             lblCoins.Text = Constants.EarnedCoins.ToString();

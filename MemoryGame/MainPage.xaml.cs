@@ -53,9 +53,9 @@ namespace MemoryGame
         {
             Constants.SelectedCategory = Convert.ToInt32((sender as ImageButton).AutomationId);
             SQLiteConnection db = new SQLiteConnection(dbPath, true);
-            var lock0 = db.Table<CategoryModel>().FirstOrDefault(s => s.CategoryID.Equals(Constants.SelectedCategory)).Unlocked;
+            var unlocked = db.Table<CategoryModel>().FirstOrDefault(s => s.CategoryID.Equals(Constants.SelectedCategory)).Unlocked;
 
-            if (lock0)
+            if (unlocked)
             {
                 if (Constants.SoundFxEnabled)
                 {
@@ -212,9 +212,9 @@ namespace MemoryGame
             SQLiteConnection db = new SQLiteConnection(dbPath, true);
             try
             {
-                var TR = db.GetTableInfo(table);
+                var tableInfo = db.GetTableInfo(table);
                 db.Close();
-                if (TR.Count > 0)
+                if (tableInfo.Count > 0)
                 {
                     return true;
                 }

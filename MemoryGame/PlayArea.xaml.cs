@@ -98,11 +98,11 @@ namespace MemoryGame
 
         private void LoadLevelFromMemory()
         {
-            SQLiteConnection connSq1Image = new SQLiteConnection(dbPath, true);
+            SQLiteConnection connSqlImage = new SQLiteConnection(dbPath, true);
 
-            string images = connSq1Image.Table<CategoryLevelModel>().FirstOrDefault(s => s.CategoryID.Equals(Constants.SelectedCategory) && s.CategoryLevelID.Equals(Constants.SelectedLevel)).PuzzleArrangement;
-            string solvedBtn = connSq1Image.Table<CategoryLevelModel>().FirstOrDefault(s => s.CategoryID.Equals(Constants.SelectedCategory) && s.CategoryLevelID.Equals(Constants.SelectedLevel)).PuzzleSolvedPosition;
-            connSq1Image.Close();
+            string images = connSqlImage.Table<CategoryLevelModel>().FirstOrDefault(s => s.CategoryID.Equals(Constants.SelectedCategory) && s.CategoryLevelID.Equals(Constants.SelectedLevel)).PuzzleArrangement;
+            string solvedBtn = connSqlImage.Table<CategoryLevelModel>().FirstOrDefault(s => s.CategoryID.Equals(Constants.SelectedCategory) && s.CategoryLevelID.Equals(Constants.SelectedLevel)).PuzzleSolvedPosition;
+            connSqlImage.Close();
 
             List<string> allImages = images.Split(',').ToList<string>();
             List<string> solvedBtnString = solvedBtn.Split(',').ToList<string>();
@@ -516,12 +516,12 @@ namespace MemoryGame
             PuzzleGrid.IsVisible = true;
 
             #region
-            SQLiteConnection connSq1 = new SQLiteConnection(dbPath, true);
-            if (connSq1.Table<CategoryLevelModel>().FirstOrDefault(s => s.CategoryID.Equals(Constants.SelectedCategory) && s.CategoryLevelID.Equals(Constants.SelectedLevel)).LevelPaused)
+            SQLiteConnection connSql = new SQLiteConnection(dbPath, true);
+            if (connSql.Table<CategoryLevelModel>().FirstOrDefault(s => s.CategoryID.Equals(Constants.SelectedCategory) && s.CategoryLevelID.Equals(Constants.SelectedLevel)).LevelPaused)
                 ContinuePausedGameConfirmaiton();
             else
                 LoadPuzzleImages();
-            connSq1.Close();
+            connSql.Close();
             #endregion
         }
 
@@ -557,9 +557,9 @@ namespace MemoryGame
                     SQLiteConnection connSql = new SQLiteConnection(dbPath, true);
 
                     Constants.EarnedCoins += Constants.CoinsPerLevel[Constants.SelectedCategory];
-                    var connMaster = connSql.Table<MasterModel>().FirstOrDefault(a => a.MasterID.Equals(1));
-                    connMaster.Coins = Constants.EarnedCoins;
-                    connSql.Update(connMaster);
+                    var masterRow = connSql.Table<MasterModel>().FirstOrDefault(a => a.MasterID.Equals(1));
+                    masterRow.Coins = Constants.EarnedCoins;
+                    connSql.Update(masterRow);
 
                     lblCoins.Text = Constants.EarnedCoins.ToString();
 
@@ -580,19 +580,19 @@ namespace MemoryGame
                             {
                                 Constants.UnlockedMaxLevel++;
 
-                                var connCM = connSql.Table<CategoryModel>().FirstOrDefault(a => a.CategoryID.Equals(Constants.SelectedCategory));
-                                connCM.MaxUnlockedLevel = Constants.UnlockedMaxLevel;
+                                var categoryRow = connSql.Table<CategoryModel>().FirstOrDefault(a => a.CategoryID.Equals(Constants.SelectedCategory));
+                                categoryRow.MaxUnlockedLevel = Constants.UnlockedMaxLevel;
 
-                                connSql.Update(connCM);
+                                connSql.Update(categoryRow);
                             }
                         }
                         #endregion
 
-                        var connCLM = connSql.Table<CategoryLevelModel>().FirstOrDefault(s => s.CategoryID.Equals(Constants.SelectedCategory) && s.CategoryLevelID.Equals(Constants.SelectedLevel));
-                        connCLM.LevelPaused = false;
-                        connCLM.PuzzleArrangement = string.Empty;
-                        connCLM.PuzzleSolvedPosition = string.Empty;
-                        connSql.Update(connCLM);
+                        var levelRow = connSql.Table<CategoryLevelModel>().FirstOrDefault(s => s.CategoryID.Equals(Constants.SelectedCategory) && s.CategoryLevelID.Equals(Constants.SelectedLevel));
+                        levelRow.LevelPaused = false;
+                        levelRow.PuzzleArrangement = string.Empty;
+                        levelRow.PuzzleSolvedPosition = string.Empty;
+                        connSql.Update(levelRow);
 
                         ShowPopup();
                     }
@@ -691,12 +691,12 @@ namespace MemoryGame
 
             SQLiteConnection connSql = new SQLiteConnection(dbPath, true);
 
-            var connMasterID = connSql.Table<MasterModel>().FirstOrDefault(a => a.MasterID.Equals(1));
+            var masterRow = connSql.Table<MasterModel>().FirstOrDefault(a => a.MasterID.Equals(1));
 
             if (Constants.SoundFxEnabled)
             {
                 Constants.SoundFxEnabled = false;
-                connMasterID.SoundFx = false;
+                masterRow.SoundFx = false;
                 ImgBtnSoundFxSettings.Source = "icon_music_off.png";
                 ImgBtnSoundFxSettings.WidthRequest = originalWidth;
                 ImgBtnSoundFxSettings.HeightRequest = originalHeight;
@@ -708,14 +708,14 @@ namespace MemoryGame
                 Constants.SoundFxEnabled = true;
                 if (!firstTimeSoundFxClick)
                     Constants.CallSoundFx(SoundFx.ButtonClick);
-                connMasterID.SoundFx = Constants.SoundFxEnabled;
+                masterRow.SoundFx = Constants.SoundFxEnabled;
                 ImgBtnSoundFxSettings.Source = "icon_music_on.png";
                 ImgBtnSoundFxSettings.WidthRequest = originalWidth;
                 ImgBtnSoundFxSettings.HeightRequest = originalHeight;
                 ImgBtnSoundFxSettings.MinimumWidthRequest = originalWidth;
                 ImgBtnSoundFxSettings.MinimumHeightRequest = originalHeight;
             }
-            connSql.Update(connMasterID);
+            connSql.Update(masterRow);
             connSql.Close();
         }
 
@@ -913,9 +913,9 @@ namespace MemoryGame
             Constants.EarnedCoins = (Constants.EarnedCoins + 10) - Constants.AdInstanceCounter;
 
             SQLiteConnection connSql = new SQLiteConnection(dbPath, true);
-            var connUpdate = connSql.Table<MasterModel>().FirstOrDefault(a => a.MasterID.Equals(1));
-            connUpdate.Coins = Constants.EarnedCoins;
-            connSql.Update(connUpdate);
+            var masterRow = connSql.Table<MasterModel>().FirstOrDefault(a => a.MasterID.Equals(1));
+            masterRow.Coins = Constants.EarnedCoins;
+            connSql.Update(masterRow);
             connSql.Close();
 
             lblCoins.Text = Constants.EarnedCoins.ToString();
