@@ -250,7 +250,7 @@ namespace MemoryGame
                 click = 0;
                 int new_x = int.Parse(coor.Split(':')[0]);
                 int new_y = int.Parse(coor.Split(':')[1]);
-                int new_i = (int)new_x * (int)slider1.Value + (int)new_y;
+                int new_i = new_x * (int)slider1.Value + new_y;
                 int old_i = (int)last.X * (int)slider1.Value + (int)last.Y;
                 // Clicking the same card again is not a second pick: click goes back to 1 and the
                 // turn keeps waiting for another card.
@@ -386,7 +386,7 @@ namespace MemoryGame
                             Image image = new Image();
                             // Image i*size+j is placed at column i and row j, matching the cover
                             // tags that DrawFrames writes.
-                            image.Source = (BitmapImage)new BitmapImage(new Uri(imgs[i * size + j]));
+                            image.Source = new BitmapImage(new Uri(imgs[i * size + j]));
                             image.Height = ((int)this.cards.Height / slider1.Value) - 2;
                             image.Width = ((int)this.cards.Width / slider1.Value) - 2;
                             Canvas.SetTop(image, (image.Height + 2) * j);
