@@ -52,9 +52,6 @@ namespace MemoryGame
             InitializeComponent();
             NavigationPage.SetHasNavigationBar(this, false);
 
-            var widthDeviceIndependent = Width;
-            var heightDeviceIndependent = Height;
-
             SQLiteConnection connPaths = new SQLiteConnection(dbPath, true);
             connPaths.Close();
 
@@ -109,7 +106,7 @@ namespace MemoryGame
 
             ShuffledPuzzleImages = new Dictionary<string, string>();
             foreach (var iName in allImages)
-                ShuffledPuzzleImages.Add(iName.Split('|').ToArray<string>()[0].ToString(), iName.Split('|').ToArray<string>()[1].ToString());
+                ShuffledPuzzleImages.Add(iName.Split('|')[0], iName.Split('|')[1]);
 
             foreach (var sBtn in solvedBtnString)
             {
@@ -574,7 +571,7 @@ namespace MemoryGame
                         #endregion
 
                         #region Update Level Unlock
-                        if (Constants.SelectedLevel != 15)
+                        if (Constants.SelectedLevel != DatabaseDefaults.LevelsPerCategory)
                         {
                             if (Constants.UnlockedMaxLevel == Constants.SelectedLevel)
                             {
@@ -618,7 +615,7 @@ namespace MemoryGame
             {
                 if (result)
                 {
-                    if (Constants.SelectedLevel == 15)
+                    if (Constants.SelectedLevel == DatabaseDefaults.LevelsPerCategory)
                         GoToMainPage();
                     else
                     {

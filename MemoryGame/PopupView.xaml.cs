@@ -62,7 +62,7 @@ namespace MemoryGame
                 case PopupCall.LevelCompleted:
                     ImgMessage.Source = "popup_message_level_completed.png";
                     ImgBtn2.Source = "popup_btn_play_again.png";
-                    if (Constants.SelectedLevel == 15)
+                    if (Constants.SelectedLevel == Model.DatabaseDefaults.LevelsPerCategory)
                         ImgBtn1.Source = "popup_btn_play_next_challenge.png";
                     else
                         ImgBtn1.Source = "popup_btn_play_next_level.png";
